@@ -1,0 +1,5 @@
+// Stand-in for the AdMob banner, an ad service: it reaches no network.
+public class AdMobBanner {
+    public static AdMobBanner instance = new();
+    public void ShowBanner() => System.Console.WriteLine("AdMob banner shown");
+}
