@@ -24,7 +24,7 @@ public static class Program {
             MonoBehaviour.Frame();
             Console.WriteLine($"t={Time.time} bar={script.transform.localScale.x}");
         }
-        Console.WriteLine($"level {Application.loadedLevel}, music playing: {AudioManager.instance.MUSIC.isPlaying}");
+        Console.WriteLine($"level {Application.loadedLevel}, music playing: {AudioManager.instance?.MUSIC.isPlaying}");
         foreach (GameObject o in GameObject.scene)
             Console.WriteLine($"{o.name} x={o.transform.position.x}");
     }

@@ -30,7 +30,7 @@ public class Loading_Intro : MonoBehaviour {
     void Update () {
         if (Time.time >= time + duration)
         {
-            if (level == 2)
+            if (level == 2 && AudioManager.instance != null)
                 AudioManager.instance.MUSIC.Stop();
             else if (AudioManager.instance != null && !AudioManager.instance.MUSIC.isPlaying) AudioManager.instance.MUSIC.Play();
 

@@ -30,7 +30,7 @@ public class AudioSource {
     public void Stop() => isPlaying = false;
 }
 
-// One script per object: a MonoBehaviour is its GameObject, named after its class.
+// One script per object: a MonoBehaviour is its GameObject.
 public class GameObject {
     public static List<GameObject> scene = new();
     public string name, tag;
@@ -45,7 +45,6 @@ public class GameObject {
 public class MonoBehaviour : GameObject {
     bool awake;
 
-    // One frame at Time.time.
     public static void Frame()
     {
         foreach (var s in scene.OfType<MonoBehaviour>().ToList())

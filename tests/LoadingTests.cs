@@ -3,7 +3,7 @@ using Xunit;
 
 public class LoadingTests {
 
-    // 4 frames in 39 redraw the bar; 300 all but surely do.
+    // 300 frames all but surely redraw the bar.
     [Theory]
     [InlineData("scene", 1.5f, 0.5f, 1)]
     [InlineData("5 4", 2, 0.5f, 5)]
@@ -22,12 +22,15 @@ public class LoadingTests {
     [Theory]
     [InlineData("2", true, false)]
     [InlineData("5", false, true)]
-    public void MusicStopsForLevel2Only(string level, bool playing, bool after)
+    [InlineData("2", false, null)]
+    public void MusicStopsForLevel2Only(string level, bool playing, bool? after)
     {
         var intro = Program.Build(level, "1");
         GameObject.Find("AudioManager").GetComponent<AudioManager>().MUSIC.isPlaying = playing;
+        AudioManager.instance = null;
+        if (after == null) GameObject.Destroy(GameObject.Find("AudioManager"));
         Program.Run(intro);
-        Assert.Equal(after, AudioManager.instance.MUSIC.isPlaying);
+        Assert.Equal(after, AudioManager.instance?.MUSIC.isPlaying);
     }
 
     [Theory]
