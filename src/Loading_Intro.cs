@@ -45,8 +45,8 @@ public class Loading_Intro : MonoBehaviour {
             {
                 if (level == 1 || level == 0)
                 {
-                    foreach (GameObject seqGO in GameObject.FindGameObjectsWithTag("Finish"))
-                        Destroy(seqGO);
+                    foreach (GameObject finish in GameObject.FindGameObjectsWithTag("Finish"))
+                        Destroy(finish);
                     foreach (GameObject player in GameObject.FindGameObjectsWithTag("Player"))
                         Destroy(player);
                     foreach (GameObject player in GameObject.FindGameObjectsWithTag("FakePlayer"))
