@@ -64,9 +64,9 @@ public class Loading_Intro : MonoBehaviour {
         else if (Time.time - time < duration && Random.Range(1, 40) < 5)
         {
             // Only about 4 in 39 frames redraw; 2s into a 4s duration gives x = 0.5.
-            Vector3 loc = transform.localScale;
-            loc.x = (Time.time - time) / duration;
-            transform.localScale = loc;
+            Vector3 scale = transform.localScale;
+            scale.x = (Time.time - time) / duration;
+            transform.localScale = scale;
         }
     }
 }

@@ -17,9 +17,9 @@ public class Loading_Scene : MonoBehaviour {
         }
         else if (Time.time < 3.0f && Random.Range(1, 40) < 5)
         {
-            Vector3 loc = transform.localScale;
-            loc.x = Time.time / 3.0f;
-            transform.localScale = loc;
+            Vector3 scale = transform.localScale;
+            scale.x = Time.time / 3.0f;
+            transform.localScale = scale;
         }
     }
 }

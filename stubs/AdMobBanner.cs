@@ -1,4 +1,4 @@
-// Stand-in for the AdMob banner, an ad service: it reaches no network.
+// Stand-in for the AdMob banner: it reaches no network.
 public class AdMobBanner {
     public static AdMobBanner instance = new();
     public void ShowBanner() => System.Console.WriteLine("AdMob banner shown");
